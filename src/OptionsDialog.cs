@@ -325,13 +325,16 @@ namespace BSokoban
                 cultureInfos.Add(new CultureInfo(((NeutralResourcesLanguageAttribute)attribs[0]).CultureName));
             }
 
-            // The search pattern has no wildcard, so only a file with exactly this name in the
-            // startup folder is found.
-            string[] langDllNames = Directory.GetFiles(Application.StartupPath, Application.ProductName + @".resources.dll");
+            // Each satellite assembly lies in a subfolder of the startup folder named after its
+            // culture, such as de/BSokoban.resources.dll.
+            string[] langDllNames = Directory.GetFiles(Application.StartupPath, Application.ProductName + @".resources.dll", SearchOption.AllDirectories);
 
             foreach (string filename in langDllNames)
             {
+                cultureInfos.Add(new CultureInfo(Path.GetFileName(Path.GetDirectoryName(filename))));
             }
+
+            cmbLang.Items.AddRange(cultureInfos.ToArray());
         }
 
 
@@ -340,6 +343,8 @@ namespace BSokoban
 
         private void frmOptions_Load(object sender, EventArgs e)
         {
+            FillLangNames();
+
             // Setting these controls raises their change events and runs Item_Changed. The values
             // equal the saved settings, so OK stays disabled.
             cmbLang.SelectedLangID = Settings.Default.LangID;

@@ -1,0 +1,11 @@
+namespace BSokoban {
+    /// <summary>
+    /// The kind of a line of level text, as Levels.GetLevelLine sorts it.
+    /// </summary>
+    internal enum LevelLineType {
+        Comment,
+        Email,
+        RunLengthEncoding,
+        Default
+    }
+}
