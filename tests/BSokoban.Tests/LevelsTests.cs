@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace BSokoban.Tests
@@ -17,6 +18,22 @@ namespace BSokoban.Tests
         private static string TempFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), "BSokoban.Tests-" + Guid.NewGuid().ToString("N") + extension);
+        }
+
+        [Fact]
+        public void BuiltInLevelsEachHaveOneWorkerAndAsManyBoxesAsTargets()
+        {
+            Levels levels = new Levels();
+            levels.LoadInternal();
+
+            Assert.True(levels.IsIntern);
+            Assert.True(levels.MaxLevelCount > 1);
+            for (int n = 0; n < levels.MaxLevelCount; n++)
+            {
+                string text = string.Concat(levels.GetLevel(n));
+                Assert.Equal(1, text.Count(ch => ch == '@' || ch == '+'));
+                Assert.Equal(text.Count(ch => ch == '$'), text.Count(ch => ch == '.' || ch == '+'));
+            }
         }
 
         [Fact]
