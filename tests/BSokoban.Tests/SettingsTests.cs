@@ -1,0 +1,24 @@
+using BSokoban.Properties;
+using Xunit;
+
+namespace BSokoban.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void SettingsThatKeepTheirDefaultsReadBackAfterSaveAndReload()
+        {
+            // Every setting back at its default value, as at the first start; then one is changed,
+            // as FormClosing does, so that the settings are written.
+            Settings.Default.Reset();
+            Settings.Default.CurrentLevel = 2;
+            Settings.Default.Save();
+
+            Settings.Default.Reload();
+            Assert.Equal("DE", Settings.Default.LangID);
+            Assert.True(Settings.Default.PlaySound);
+            Assert.Equal(2, Settings.Default.CurrentLevel);
+            Settings.Default.Reset();
+        }
+    }
+}
