@@ -162,6 +162,7 @@ namespace BSokoban {
 			this.menUndo.Image = global::BSokoban.Properties.Resources.Undo;
 			this.menUndo.Name = "menUndo";
 			resources.ApplyResources(this.menUndo, "menUndo");
+			this.menUndo.Click += new System.EventHandler(this.menUndo_Click);
 			// 
 			// toolStripSeparator3
 			// 

@@ -104,7 +104,7 @@ namespace BSokoban {
 		}
 
 		private void menUndo_Click(object sender, EventArgs e) {
-			FN.Levels.CurrentLevel.Undo();
+			FN.Undo();
 		}
 
 		private void menCopy_Click(object sender, EventArgs e) {

@@ -231,6 +231,12 @@ namespace BSokoban
   }
   }
 
+  internal static void Undo()
+  {
+  _level.Undo();
+  MoveIsDone(false);
+  }
+
   internal static void LoadIntern()
   {
   _levels.LoadInternal();
