@@ -84,10 +84,9 @@ namespace BSokoban {
             g.DrawLines(penLight, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
             g.DrawLines(penDark, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
 
-            // Inflating by minus 0.75 of the size on each side gives a negative width and height,
-            // so the inner lines are drawn with the dark and light pens swapped, giving a sunken
-            // look.
-            rc.Inflate(-rc.Width * 0.75f, -rc.Height * 0.75f);
+            // Inflating by minus a quarter of the size on each side leaves the middle half, whose
+            // lines are drawn with the dark and light pens swapped, giving a sunken look.
+            rc.Inflate(-rc.Width * 0.25f, -rc.Height * 0.25f);
             g.DrawLines(penDark, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
             g.DrawLines(penLight, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
         }

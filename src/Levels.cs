@@ -282,8 +282,7 @@ namespace BSokoban {
         private void SaveSok(string fileName) {
             using (var sw = new StreamWriter(fileName)) {
                 for (var i = 0; i < MaxLevelCount; i++) {
-                    // Titles here count from zero, while the .slc ids count from one.
-                    sw.WriteLine("Level_{0:000}", i);
+                    sw.WriteLine("Level_{0:000}", i + 1);
                     sw.WriteLine();
                     sw.WriteLine(String.Join(sw.NewLine, GetLevel(i)));
                     sw.WriteLine();

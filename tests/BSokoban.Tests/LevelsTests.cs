@@ -118,6 +118,10 @@ namespace BSokoban.Tests
                 Assert.Equal(2, loaded.MaxLevelCount);
                 Assert.Equal(First, loaded.GetLevel(0));
                 Assert.Equal(Second, loaded.GetLevel(1));
+                if (extension == ".sok")
+                {
+                    Assert.Equal("Level_001", File.ReadAllLines(file)[0]);
+                }
             }
             finally
             {
