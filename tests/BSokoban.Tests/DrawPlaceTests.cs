@@ -9,7 +9,7 @@ namespace BSokoban.Tests
         [Fact]
         public void BoxInnerFrameIsSunkenDarkAtTopLeftAndLightAtBottomRight()
         {
-            Settings.Default.Reset();
+            Game.FirstStart();
             using (Bitmap bitmap = new Bitmap(360, 360))
             using (Graphics g = Graphics.FromImage(bitmap))
             {

@@ -8,9 +8,9 @@ namespace BSokoban.Tests
         [Fact]
         public void SettingsThatKeepTheirDefaultsReadBackAfterSaveAndReload()
         {
-            // Every setting back at its default value, as at the first start; then one is changed,
-            // as FormClosing does, so that the settings are written.
-            Settings.Default.Reset();
+            // Every setting at its default value, as at the first start; then one is changed, as
+            // FormClosing does, so that the settings are written.
+            Game.FirstStart();
             Settings.Default.CurrentLevel = 2;
             Settings.Default.Save();
 
@@ -18,7 +18,6 @@ namespace BSokoban.Tests
             Assert.Equal("DE", Settings.Default.LangID);
             Assert.True(Settings.Default.PlaySound);
             Assert.Equal(2, Settings.Default.CurrentLevel);
-            Settings.Default.Reset();
         }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using BSokoban.Properties;
 using Xunit;
@@ -6,18 +9,37 @@ using Xunit;
 namespace BSokoban.Tests
 {
     /// <summary>
-    /// The main window as the program builds it, shown under the test display, with every
-    /// setting at its default as at the first start; closing it runs FormClosing.
+    /// The main window as the program builds it, shown under the test display. Disposing closes
+    /// the window, so FormClosing runs.
     /// </summary>
     internal sealed class Game : IDisposable
     {
         internal readonly BSokobanWindow Window;
 
-        internal Game()
+        internal Game(bool firstStart = true)
         {
-            Settings.Default.Reset();
+            if (firstStart)
+            {
+                FirstStart();
+            }
             Window = new BSokobanWindow();
+            // The watcher's thread marshals to a message loop that the tests do not run; its
+            // own test is ClipboardWatcherTellsWhenTheClipboardHoldsLevels.
+            FN.ClipboardWatcher.Dispose();
             Window.Show();
+        }
+
+        /// <summary>
+        /// Deletes the test program's saved settings and reloads them, as at the first start.
+        /// </summary>
+        internal static void FirstStart()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Application.CompanyName);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+            Settings.Default.Reload();
         }
 
         internal Level Level
@@ -39,6 +61,208 @@ namespace BSokoban.Tests
 
     public class WindowTests
     {
+        private const string TwoLevels = "#####\n#@$.#\n#####\n\n######\n#@ $.#\n######\n";
+
+        [Fact]
+        public void FirstStartOpensBuiltInLevelOneWithTheStatusBarFilledIn()
+        {
+            using (Game game = new Game())
+            {
+                BSokobanWindow window = game.Window;
+                Assert.True(FN.Levels.IsIntern);
+                Assert.Equal(0, game.Level.Number);
+                Assert.Equal("BSokoban", window.Text);
+                Assert.Equal("1", window.tslLevelNumber.Text);
+                Assert.Equal(FN.Levels.MaxLevelCount.ToString(), window.tslMaxLevelsCount.Text);
+                Assert.Equal("0", window.tslMoveCount.Text);
+                Assert.Equal("00:00:00", window.tslTimeValue.Text);
+                Assert.False(window.menIntern.Enabled);
+                Assert.False(window.menUndo.Enabled);
+                Assert.False(window.menPrevLevel.Enabled);
+                Assert.True(window.menNextLevel.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ArrowKeysWalkAndPushAndABlockedStepCountsNothing()
+        {
+            using (Game game = new Game())
+            {
+                BSokobanWindow window = game.Window;
+                game.Key(Keys.Next);
+                game.Key(Keys.Left);
+                Assert.Equal(FieldType.Sokoban, game.Level[2, 3]);
+                Assert.Equal("1", window.tslMoveCount.Text);
+                Assert.Equal("0", window.tslDisplacedCount.Text);
+                Assert.Equal(SokobanOrientation.Left, FN.SokobanOrientation);
+
+                game.Key(Keys.Up);
+                Assert.Equal(FieldType.Box, game.Level[2, 1]);
+                Assert.Equal("2", window.tslMoveCount.Text);
+                Assert.Equal("1", window.tslDisplacedCount.Text);
+                Assert.True(window.menUndo.Enabled);
+
+                game.Key(Keys.Up);
+                Assert.Equal(FieldType.Box, game.Level[2, 1]);
+                Assert.Equal("2", window.tslMoveCount.Text);
+                Assert.Equal("1", window.tslDisplacedCount.Text);
+                Assert.Equal(SokobanOrientation.Up, FN.SokobanOrientation);
+            }
+        }
+
+        [Fact]
+        public void SolvingALevelWithTheArrowKeysLeavesItSolved()
+        {
+            using (Game game = new Game())
+            {
+                game.Key(Keys.Right);
+                game.Key(Keys.Right);
+
+                Assert.True(game.Level.IsFinish());
+                Assert.Equal(0, game.Level.Number);
+                Assert.Equal("2", game.Window.tslMoveCount.Text);
+                Assert.Equal("1", game.Window.tslDisplacedCount.Text);
+            }
+        }
+
+        [Fact]
+        public void ResetNextAndPreviousLevelKeepToTheCollection()
+        {
+            using (Game game = new Game())
+            {
+                BSokobanWindow window = game.Window;
+                game.Key(Keys.Right);
+                game.Key(Keys.Escape);
+                Assert.Equal(FieldType.Sokoban, game.Level[1, 1]);
+                Assert.Equal("0", window.tslMoveCount.Text);
+                Assert.False(window.menResetLevel.Enabled);
+
+                game.Key(Keys.Prior);
+                Assert.Equal(0, game.Level.Number);
+                game.Key(Keys.Next);
+                Assert.Equal(1, game.Level.Number);
+                Assert.Equal("2", window.tslLevelNumber.Text);
+                game.Key(Keys.Left);
+                game.Key(Keys.Home);
+                Assert.Equal("0", window.tslMoveCount.Text);
+                Assert.Equal(1, game.Level.Number);
+
+                int last = FN.Levels.MaxLevelCount - 1;
+                for (int n = 1; n <= last; n++)
+                {
+                    game.Key(Keys.Next);
+                }
+                Assert.Equal(last, game.Level.Number);
+                Assert.False(window.menNextLevel.Enabled);
+                game.Key(Keys.Prior);
+                Assert.Equal(last - 1, game.Level.Number);
+                Assert.True(window.menNextLevel.Enabled);
+                Assert.True(window.menPrevLevel.Enabled);
+            }
+        }
+
+        [Fact]
+        public void CopyPutsTheLevelOnTheClipboardAndPasteLoadsEveryLevelThere()
+        {
+            using (Game game = new Game())
+            {
+                BSokobanWindow window = game.Window;
+                game.Key(Keys.Right);
+                game.Key(Keys.Control | Keys.C);
+                Assert.Equal(game.Level.ToString(), Clipboard.GetText());
+                Assert.Contains("# @$.#", Clipboard.GetText());
+
+                Clipboard.SetText(TwoLevels.Replace("\n", Environment.NewLine));
+                game.Key(Keys.Control | Keys.V);
+                Assert.False(FN.Levels.IsIntern);
+                Assert.Equal(2, FN.Levels.MaxLevelCount);
+                Assert.Equal("2", window.tslMaxLevelsCount.Text);
+                Assert.Equal("#####" + Environment.NewLine + "#@$.#" + Environment.NewLine + "#####", game.Level.ToString());
+                Assert.True(window.menNextLevel.Enabled);
+                Assert.True(window.menIntern.Enabled);
+
+                game.Key(Keys.Control | Keys.I);
+                Assert.True(FN.Levels.IsIntern);
+                Assert.Equal(0, game.Level.Number);
+                Assert.Equal(FN.Levels.MaxLevelCount.ToString(), window.tslMaxLevelsCount.Text);
+                Assert.False(window.menIntern.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ClipboardWatcherTellsWhenTheClipboardHoldsLevels()
+        {
+            Levels levels = new Levels();
+            Clipboard.SetText("Just a note");
+            using (ManualResetEvent holdsLevels = new ManualResetEvent(false))
+            using (ClipboardWatcher watcher = new ClipboardWatcher())
+            {
+                watcher.FormatCheck += e => e.IsFormat = levels.CouldPaste(e.Text);
+                watcher.FormatChanged += e => { if (e.IsFormat) holdsLevels.Set(); };
+                Thread.Sleep(1000);
+                Assert.False(watcher.ContainsFormat);
+
+                Clipboard.SetText(TwoLevels.Replace("\n", Environment.NewLine));
+                Assert.True(holdsLevels.WaitOne(5000));
+                Assert.True(watcher.ContainsFormat);
+            }
+        }
+
+        [Fact]
+        public void GoToLevelDialogChoosesAndPreviewsALevel()
+        {
+            using (Game game = new Game())
+            using (GoToLevelDialog dialog = new GoToLevelDialog())
+            {
+                dialog.LevelNumber = game.Level.Number;
+                dialog.Show();
+                Button btnOK = OptionsDialogTests.Find<Button>(dialog, "btnOK");
+                Assert.Equal(FN.Levels.MaxLevelCount, dialog.nudGoToLevel.Maximum);
+
+                dialog.nudGoToLevel.Value = 3;
+                Assert.Equal(2, dialog.LevelNumber);
+                Assert.True(btnOK.Enabled);
+
+                dialog.nudGoToLevel.Value = 1;
+                Assert.Equal(0, dialog.LevelNumber);
+                Assert.False(btnOK.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ClosingSavesTheFileLevelAndStepsThatTheNextStartRestores()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "BSokoban.Tests-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, "#####\n#@$.#\n#####\n\n  ####\n###  #\n#.$@ #\n######\n");
+            try
+            {
+                Game.FirstStart();
+                Settings.Default.ExternalLevelFileName = file;
+                Game game = new Game(false);
+                game.Key(Keys.Next);
+                game.Key(Keys.Right);
+                game.Key(Keys.Up);
+                game.Key(Keys.Back);
+                game.Dispose();
+
+                Settings.Default.Reload();
+                using (Game next = new Game(false))
+                {
+                    Assert.Equal(file, FN.Levels.FileName);
+                    Assert.Equal("BSokoban - " + Path.GetFileName(file), next.Window.Text);
+                    Assert.Equal(1, next.Level.Number);
+                    Assert.Equal("ruU", next.Level.GetDirections());
+                    Assert.Equal(FieldType.Sokoban, next.Level[4, 2]);
+                    Assert.Equal("2", next.Window.tslMoveCount.Text);
+                    Assert.Equal("1", next.Window.tslUndoCount.Text);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         [Fact]
         public void EditUndoAndTheToolStripUndoStepBackAndShowIt()
         {
