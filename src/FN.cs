@@ -200,7 +200,7 @@ namespace BSokoban
     case Keys.V: PasteLevel();     break;
     // Control+Z is handled here, then the key still goes on to the plain switch below, where Z has
     // no case.
-    case Keys.Z: _level.Undo();   MoveIsDone(false);  break;
+    case Keys.Z: Undo();           break;
    }
   }
 
@@ -216,7 +216,7 @@ namespace BSokoban
    case Keys.Left:      _sokobanOrientation = SokobanOrientation.Left;
                        _level.MoveLeft( ); MoveIsDone(true); break;
    // Undo never checks for a finish, so undoing back into a solved state raises no dialog.
-   case Keys.Back:      _level.Undo(     ); MoveIsDone(false); break;
+   case Keys.Back:      Undo();            break;
    case Keys.Space:     break;
    // Escape shares Home's case and resets the level.
    case Keys.Escape:    
