@@ -15,7 +15,7 @@ namespace BSokoban.Tests
             return string.Join(Environment.NewLine, lines);
         }
 
-        private static string TempFile(string extension)
+        internal static string TempFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), "BSokoban.Tests-" + Guid.NewGuid().ToString("N") + extension);
         }

@@ -232,7 +232,7 @@ namespace BSokoban.Tests
         [Fact]
         public void ClosingSavesTheFileLevelAndStepsThatTheNextStartRestores()
         {
-            string file = Path.Combine(Path.GetTempPath(), "BSokoban.Tests-" + Guid.NewGuid().ToString("N") + ".txt");
+            string file = LevelsTests.TempFile(".txt");
             File.WriteAllText(file, "#####\n#@$.#\n#####\n\n  ####\n###  #\n#.$@ #\n######\n");
             try
             {
