@@ -50,6 +50,9 @@ namespace BSokoban
         private void frmGoToLevel_Load(object sender, EventArgs e)
         {
             nudGoToLevel.Maximum = FN.Levels.MaxLevelCount;
+            // The box shows the level the dialog was opened with, so OK starts disabled.
+            nudGoToLevel.Value = _currentLevel + 1;
+            btnOK.Enabled = false;
         }
 
         private void bdbPlace_Paint(object sender, PaintEventArgs e)

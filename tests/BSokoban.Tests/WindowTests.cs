@@ -214,17 +214,22 @@ namespace BSokoban.Tests
             using (Game game = new Game())
             using (GoToLevelDialog dialog = new GoToLevelDialog())
             {
+                game.Key(Keys.Next);
+                game.Key(Keys.Next);
                 dialog.LevelNumber = game.Level.Number;
                 dialog.Show();
                 Button btnOK = OptionsDialogTests.Find<Button>(dialog, "btnOK");
                 Assert.Equal(FN.Levels.MaxLevelCount, dialog.nudGoToLevel.Maximum);
+                Assert.Equal(3, dialog.nudGoToLevel.Value);
+                Assert.Equal(2, dialog.LevelNumber);
+                Assert.False(btnOK.Enabled);
+
+                dialog.nudGoToLevel.Value = 4;
+                Assert.Equal(3, dialog.LevelNumber);
+                Assert.True(btnOK.Enabled);
 
                 dialog.nudGoToLevel.Value = 3;
                 Assert.Equal(2, dialog.LevelNumber);
-                Assert.True(btnOK.Enabled);
-
-                dialog.nudGoToLevel.Value = 1;
-                Assert.Equal(0, dialog.LevelNumber);
                 Assert.False(btnOK.Enabled);
             }
         }
