@@ -288,5 +288,12 @@ namespace BSokoban.Tests
                 Assert.False(window.tsbUndo.Enabled);
             }
         }
+
+        [Fact]
+        public void HelpIndexFindsTheHelpFileBesideTheGame()
+        {
+            // menHelpIndex_Click opens the .chm named after the program, beside it.
+            Assert.True(File.Exists(Path.ChangeExtension(typeof(BSokobanWindow).Assembly.Location, ".chm")));
+        }
     }
 }
