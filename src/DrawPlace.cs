@@ -188,6 +188,12 @@ namespace BSokoban {
             // otherwise show old content.
             g.FillRectangle(new SolidBrush(_colorBackground), clientRect);
 
+            // A client area smaller than the board and its margin leaves a cell less than a
+            // pixel wide or high, and then no field is drawn.
+            if (cw == 0 || ch == 0) {
+                return;
+            }
+
             for (var row = 0; row < level.RowsCount; row++) {
                 for (var col = 0; col < level.ColsCount; col++) {
                     if (level[col, row] != FieldType.Empty) {

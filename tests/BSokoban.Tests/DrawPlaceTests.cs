@@ -25,5 +25,20 @@ namespace BSokoban.Tests
                 Assert.Equal(light, bitmap.GetPixel(177, 198).ToArgb());
             }
         }
+
+        [Fact]
+        public void ABoardLowerThanItsRowsAndMarginIsOnlyCleared()
+        {
+            Game.FirstStart();
+            using (Bitmap bitmap = new Bitmap(14, 2))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                // Seven columns and three rows with the margin: 14 by 2 pixels gives cells 2 wide
+                // and 0 high, where the worker could not be drawn.
+                new DrawPlace().Paint(new Level(new[] { "#@$.#" }, 0), g, new Rectangle(0, 0, 14, 2), false);
+
+                Assert.Equal(Settings.Default.ColorBackground.ToArgb(), bitmap.GetPixel(6, 1).ToArgb());
+            }
+        }
     }
 }
