@@ -65,7 +65,17 @@ namespace BSokoban
         /// </summary>
         private void OnInterval()
         {
-            string text = Clipboard.GetText();
+            string text;
+            try
+            {
+                text = Clipboard.GetText();
+            }
+            catch (Exception)
+            {
+                // Another program may hold the clipboard, or offer data that cannot be read; the
+                // next cycle reads it again.
+                return;
+            }
             if (text == null || string.IsNullOrEmpty(text))
             {
                 // ha formátum és az új szöveg NULL vagy üres, akkor sincs formátum

@@ -291,7 +291,11 @@ namespace BSokoban
 
   internal static void PasteLevel()
   {
-  if (_levels.Paste(Clipboard.GetText()))
+  string text;
+  // A clipboard that another program holds, or whose data cannot be read, has nothing to paste.
+  try   { text = Clipboard.GetText(); }
+  catch (Exception) { return; }
+  if (_levels.Paste(text))
   {
    _level = _levels.GetNewLevel(0);
    MoveIsDone(false);

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Threading;
@@ -40,6 +41,23 @@ namespace BSokoban.Tests
                 Directory.Delete(folder, true);
             }
             Settings.Default.Reload();
+        }
+
+        /// <summary>
+        /// Lets xclip own the clipboard. It answers every request with its text, the request for
+        /// a serialized object too, so that Mono's clipboard read throws as at a clipboard that
+        /// another program holds.
+        /// </summary>
+        internal static void ClipboardFromXclip(string text)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("xclip", "-selection clipboard") { UseShellExecute = false, RedirectStandardInput = true };
+            using (Process xclip = Process.Start(start))
+            {
+                xclip.StandardInput.Write(text);
+                xclip.StandardInput.Close();
+                xclip.WaitForExit();
+            }
+            Thread.Sleep(500);
         }
 
         internal Level Level
@@ -186,6 +204,10 @@ namespace BSokoban.Tests
                 Assert.Equal(0, game.Level.Number);
                 Assert.Equal(FN.Levels.MaxLevelCount.ToString(), window.tslMaxLevelsCount.Text);
                 Assert.False(window.menIntern.Enabled);
+
+                Game.ClipboardFromXclip(TwoLevels);
+                game.Key(Keys.Control | Keys.V);
+                Assert.True(FN.Levels.IsIntern);
             }
         }
 
@@ -195,16 +217,24 @@ namespace BSokoban.Tests
             Levels levels = new Levels();
             Clipboard.SetText("Just a note");
             using (ManualResetEvent holdsLevels = new ManualResetEvent(false))
+            using (ManualResetEvent holdsNoLevels = new ManualResetEvent(false))
             using (ClipboardWatcher watcher = new ClipboardWatcher())
             {
                 watcher.FormatCheck += e => e.IsFormat = levels.CouldPaste(e.Text);
-                watcher.FormatChanged += e => { if (e.IsFormat) holdsLevels.Set(); };
+                watcher.FormatChanged += e => { if (e.IsFormat) holdsLevels.Set(); else holdsNoLevels.Set(); };
                 Thread.Sleep(1000);
                 Assert.False(watcher.ContainsFormat);
 
                 Clipboard.SetText(TwoLevels.Replace("\n", Environment.NewLine));
                 Assert.True(holdsLevels.WaitOne(5000));
                 Assert.True(watcher.ContainsFormat);
+
+                // A clipboard that cannot be read leaves the watcher running.
+                Game.ClipboardFromXclip("Just a note");
+                Thread.Sleep(1000);
+                Clipboard.SetText("Just a note");
+                Assert.True(holdsNoLevels.WaitOne(5000));
+                Assert.False(watcher.ContainsFormat);
             }
         }
 
