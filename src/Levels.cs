@@ -40,8 +40,9 @@ namespace BSokoban {
 
         /// <summary>
         /// Sorts a line by its characters: any character outside the level, dash/underscore and
-        /// digit/bar sets makes it a comment; dash or underscore marks an email-style level line
-        /// where those stand for spaces; digits or a bar mark a run-length line.
+        /// digit/bar sets makes it a comment; digits or a bar mark a run-length line; else dash or
+        /// underscore marks an email-style level line. In both, dash and underscore stand for
+        /// spaces.
         /// </summary>
         private LevelLineType GetLevelLine(string line) {
             var isDataLine = false;
@@ -78,11 +79,11 @@ namespace BSokoban {
                     return LevelLineType.Comment;
                 }
             }
-            if (hasEmailMarks) {
-                return LevelLineType.Email;
-            }
             if (isDataLine) {
                 return LevelLineType.RunLengthEncoding;
+            }
+            if (hasEmailMarks) {
+                return LevelLineType.Email;
             }
             return LevelLineType.Default;
         }
@@ -107,7 +108,7 @@ namespace BSokoban {
                         level.Clear();
                     }
                 } else if (lineType == LevelLineType.RunLengthEncoding) {
-                    levels.Add(ExpandLevel(line));
+                    levels.Add(ExpandLevel(line.Replace('-', ' ').Replace('_', ' ')));
                 } else {
                     //replace email characters
                     if (lineType == LevelLineType.Email) {

@@ -67,11 +67,12 @@ namespace BSokoban.Tests
         public void RunLengthLineIsOneWholeLevel()
         {
             Levels levels = new Levels();
-            Assert.True(levels.Paste(Lines("5#|#@$.#|5#", "2 4#|3#2 #|#.$@ #|6#")));
+            Assert.True(levels.Paste(Lines("5#|#@$.#|5#", "2 4#|3#2 #|#.$@ #|6#", "2-4#|3#2_#|#.$@-#|6#")));
 
-            Assert.Equal(2, levels.MaxLevelCount);
+            Assert.Equal(3, levels.MaxLevelCount);
             Assert.Equal(First, levels.GetLevel(0));
             Assert.Equal(Second, levels.GetLevel(1));
+            Assert.Equal(Second, levels.GetLevel(2));
         }
 
         [Fact]
