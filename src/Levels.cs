@@ -108,6 +108,11 @@ namespace BSokoban {
                         level.Clear();
                     }
                 } else if (lineType == LevelLineType.RunLengthEncoding) {
+                    // The level being gathered comes first, so the levels keep their order.
+                    if (level.Count != 0) {
+                        levels.Add(level.ToArray());
+                        level.Clear();
+                    }
                     levels.Add(ExpandLevel(line.Replace('-', ' ').Replace('_', ' ')));
                 } else {
                     //replace email characters
