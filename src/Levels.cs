@@ -340,9 +340,11 @@ namespace BSokoban {
         /// <summary>
         /// Extensions are compared case-sensitively, so only ".slc" is read as XML and everything
         /// else as text; on failure the error is shown, false is returned and the state stays as it
-        /// was.
+        /// was. A file with no level in it keeps the state too and returns false, with no message,
+        /// as Paste does.
         /// </summary>
         internal bool Load(string fileName) {
+            var levels = _levels;
             try {
                 var ext = Path.GetExtension(fileName);
                 switch (ext) {
@@ -352,6 +354,10 @@ namespace BSokoban {
                 default:
                     LoadText(fileName);
                     break;
+                }
+                if (_levels.Count == 0) {
+                    _levels = levels;
+                    return false;
                 }
                 _isIntern = false;
                 _fileName = fileName;

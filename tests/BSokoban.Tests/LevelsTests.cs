@@ -93,6 +93,11 @@ namespace BSokoban.Tests
                 Assert.Equal(First, levels.GetLevel(0));
                 Assert.Equal(Second, levels.GetLevel(1));
                 Assert.Equal(file, levels.FileName);
+
+                File.WriteAllText(file, "<?xml version=\"1.0\"?><SokobanLevels><Title>t</Title></SokobanLevels>");
+                Assert.False(levels.Load(file));
+                Assert.Equal(2, levels.MaxLevelCount);
+                Assert.Equal(First, levels.GetLevel(0));
             }
             finally
             {
