@@ -150,7 +150,9 @@ namespace BSokoban
   { _levels.Load(Settings.Default.ExternalLevelFileName); }
   else
   { _levels.LoadInternal(); }
-  _level = _levels.GetNewLevel(Settings.Default.CurrentLevel);
+  // A saved level that the loaded set does not hold (its file is gone or has fewer levels now)
+  // gives the first level.
+  _level = _levels.GetNewLevel(Settings.Default.CurrentLevel < _levels.MaxLevelCount ? Settings.Default.CurrentLevel : 0);
   // Restores the saved state of the current level from the user settings.
   _level.SetDirections(Settings.Default.CurrentDirections);
 

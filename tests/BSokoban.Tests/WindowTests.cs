@@ -291,6 +291,13 @@ namespace BSokoban.Tests
                     Assert.Equal("2", next.Window.tslMoveCount.Text);
                     Assert.Equal("1", next.Window.tslUndoCount.Text);
                 }
+
+                File.WriteAllText(file, "#####\n#@$.#\n#####\n");
+                Settings.Default.Reload();
+                using (Game shorter = new Game(false))
+                {
+                    Assert.Equal(0, shorter.Level.Number);
+                }
             }
             finally
             {
