@@ -59,8 +59,9 @@ namespace BSokoban {
 		}
 
 		private void frmBSokoban_FormClosing(object sender, FormClosingEventArgs e) {
+			// A minimized window's Bounds are a placeholder; RestoreBounds hold its normal place.
 			if (BSokoban.Properties.Settings.Default.UseWinRect)
-				BSokoban.Properties.Settings.Default.WinRect = this.Bounds;
+				BSokoban.Properties.Settings.Default.WinRect = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
 
 			BSokoban.Properties.Settings.Default.ExternalLevelFileName = FN.Levels.FileName;
 			BSokoban.Properties.Settings.Default.CurrentLevel = FN.Levels.CurrentLevel.Number;
