@@ -38,29 +38,29 @@ namespace BSokoban {
         /// it looks raised; the "-1f" keeps the edge lines inside the square's own pixels.
         /// </summary>
         private void DrawEmpty(Graphics g, RectangleF rc) {
-            g.FillRectangle(new SolidBrush(_colorEmpty), rc);
-            g.DrawLines(new Pen(_colorEmptyLight), new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
-            g.DrawLines(new Pen(_colorEmptyDark), new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
+            using (var brush = new SolidBrush(_colorEmpty)) g.FillRectangle(brush, rc);
+            using (var pen = new Pen(_colorEmptyLight)) g.DrawLines(pen, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
+            using (var pen = new Pen(_colorEmptyDark)) g.DrawLines(pen, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
         }
 
         private void DrawWall(Graphics g, RectangleF rc) {
             // The brick hatch is inset by one pixel on every side so the light and dark edge lines
             // drawn next are not painted over.
-            g.FillRectangle(new HatchBrush(HatchStyle.HorizontalBrick, _colorWallLight, _colorWall), rc.X + 1f, rc.Y + 1f, rc.Width - 2f, rc.Height - 2f);
-            g.DrawLines(new Pen(_colorWallLight), new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
-            g.DrawLines(new Pen(_colorWallDark), new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
+            using (var brush = new HatchBrush(HatchStyle.HorizontalBrick, _colorWallLight, _colorWall)) g.FillRectangle(brush, rc.X + 1f, rc.Y + 1f, rc.Width - 2f, rc.Height - 2f);
+            using (var pen = new Pen(_colorWallLight)) g.DrawLines(pen, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
+            using (var pen = new Pen(_colorWallDark)) g.DrawLines(pen, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
         }
 
         private void DrawTarget(Graphics g, RectangleF rc) {
-            g.FillRectangle(new SolidBrush(_colorTarget), rc);
-            g.DrawLines(new Pen(_colorTargetLight), new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
-            g.DrawLines(new Pen(_colorTargetDark), new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
+            using (var brush = new SolidBrush(_colorTarget)) g.FillRectangle(brush, rc);
+            using (var pen = new Pen(_colorTargetLight)) g.DrawLines(pen, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
+            using (var pen = new Pen(_colorTargetDark)) g.DrawLines(pen, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
 
             // The target mark is a dot one fifth of the square wide, centred by starting two
             // fifths in; for a 40 pixel square that is an 8 by 8 dot at offset 16.
             var width = rc.Width / 5f;
             var height = rc.Height / 5f;
-            g.FillEllipse(new SolidBrush(_colorBackground), rc.X + width * 2f, rc.Y + height * 2f, width, height);
+            using (var brush = new SolidBrush(_colorBackground)) g.FillEllipse(brush, rc.X + width * 2f, rc.Y + height * 2f, width, height);
         }
 
         /// <summary>
@@ -78,9 +78,9 @@ namespace BSokoban {
         }
 
         private void DrawBoxEx(Graphics g, RectangleF rc) {
-            g.FillRectangle(new SolidBrush(_colorBox), rc);
-            var penLight = new Pen(_colorBoxLight);
-            var penDark = new Pen(_colorBoxDark);
+            using (var brush = new SolidBrush(_colorBox)) g.FillRectangle(brush, rc);
+            using var penLight = new Pen(_colorBoxLight);
+            using var penDark = new Pen(_colorBoxDark);
             g.DrawLines(penLight, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
             g.DrawLines(penDark, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
 
@@ -115,13 +115,13 @@ namespace BSokoban {
             // The body is a circle 7 tenths of the square, inset by 1.5 tenths; for a 40 pixel
             // square that is 28 pixels at offset 6.
             var rc = new RectangleF(width * 1.5f + rect.X, height * 1.5f + rect.Y, width * 7f, height * 7f);
-            var brush = new LinearGradientBrush(rc, _colorSokobanLight, _colorSokoban, LinearGradientMode.ForwardDiagonal);
-            var pen = new LinearGradientBrush(rc, _colorSokoban, _colorSokobanLight, LinearGradientMode.ForwardDiagonal);
-            var triangleBrush = new LinearGradientBrush(rc, _colorSokobanTriangle, _colorSokobanTriangleLight, LinearGradientMode.ForwardDiagonal);
-            var trianglePen = new LinearGradientBrush(rc, _colorSokobanTriangleLight, _colorSokobanTriangle, LinearGradientMode.ForwardDiagonal);
+            using var brush = new LinearGradientBrush(rc, _colorSokobanLight, _colorSokoban, LinearGradientMode.ForwardDiagonal);
+            using var pen = new LinearGradientBrush(rc, _colorSokoban, _colorSokobanLight, LinearGradientMode.ForwardDiagonal);
+            using var triangleBrush = new LinearGradientBrush(rc, _colorSokobanTriangle, _colorSokobanTriangleLight, LinearGradientMode.ForwardDiagonal);
+            using var trianglePen = new LinearGradientBrush(rc, _colorSokobanTriangleLight, _colorSokobanTriangle, LinearGradientMode.ForwardDiagonal);
 
             g.FillEllipse(brush, rc);
-            g.DrawEllipse(new Pen(pen), rc);
+            using (var outline = new Pen(pen)) g.DrawEllipse(outline, rc);
 
             var x = rc.X + rc.Width / 2f;
             var y = rc.Y + rc.Height / 2f;
@@ -155,7 +155,7 @@ namespace BSokoban {
                 break;
             }
             g.FillPolygon(triangleBrush, points);
-            g.DrawPolygon(new Pen(trianglePen), points);
+            using (var outline = new Pen(trianglePen)) g.DrawPolygon(outline, points);
         }
 
         private void DrawSokobanOnTarget(Graphics g, RectangleF rc) {
@@ -186,7 +186,7 @@ namespace BSokoban {
 
             // The whole client area is cleared first, because Empty fields are skipped and would
             // otherwise show old content.
-            g.FillRectangle(new SolidBrush(_colorBackground), clientRect);
+            using (var brush = new SolidBrush(_colorBackground)) g.FillRectangle(brush, clientRect);
 
             // A client area smaller than the board and its margin leaves a cell less than a
             // pixel wide or high, and then no field is drawn.

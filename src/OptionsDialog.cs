@@ -435,7 +435,10 @@ namespace BSokoban
             Color color = GetColor(placeColor.FieldColor);
 
             // A 16-pixel swatch, with the text starting 20 pixels in to leave a 4-pixel gap.
-            e.Graphics.FillRectangle(new SolidBrush(color), new Rectangle(e.Bounds.X, e.Bounds.Y, 16, e.Bounds.Height));
+            using (SolidBrush brush = new SolidBrush(color))
+            {
+                e.Graphics.FillRectangle(brush, new Rectangle(e.Bounds.X, e.Bounds.Y, 16, e.Bounds.Height));
+            }
             StringFormat sf = new StringFormat();
 
             try
@@ -443,7 +446,10 @@ namespace BSokoban
                 sf.LineAlignment = StringAlignment.Center;
 
                 RectangleF bounds = new RectangleF(e.Bounds.X + 20, e.Bounds.Y, e.Bounds.Width - 20, e.Bounds.Height);
-                e.Graphics.DrawString(placeColor.Text, e.Font, new SolidBrush(e.ForeColor), bounds, sf);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                {
+                    e.Graphics.DrawString(placeColor.Text, e.Font, brush, bounds, sf);
+                }
             }
             finally
             {
@@ -502,7 +508,10 @@ namespace BSokoban
             // text from the left edge.
             if (o is Color)
             {
-                e.Graphics.FillRectangle(new SolidBrush((Color)o), new Rectangle(e.Bounds.X, e.Bounds.Y, 16, e.Bounds.Height));
+                using (SolidBrush brush = new SolidBrush((Color)o))
+                {
+                    e.Graphics.FillRectangle(brush, new Rectangle(e.Bounds.X, e.Bounds.Y, 16, e.Bounds.Height));
+                }
                 left += 20;
                 text = ((Color)o).Name;
             }
@@ -514,7 +523,10 @@ namespace BSokoban
                 sf.LineAlignment = StringAlignment.Center;
 
                 RectangleF bounds = new RectangleF(e.Bounds.X + left, e.Bounds.Y, e.Bounds.Width - left, e.Bounds.Height);
-                e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), bounds, sf);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                {
+                    e.Graphics.DrawString(text, e.Font, brush, bounds, sf);
+                }
             }
             finally
             {
