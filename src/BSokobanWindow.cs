@@ -151,6 +151,8 @@ namespace BSokoban {
 					this.Close();
 				}
 			}
+
+			dialog.Dispose();
 		}
 
 		private void menHelpIndex_Click(object sender, EventArgs e) {

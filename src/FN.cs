@@ -270,6 +270,7 @@ namespace BSokoban
     ResetTime();
    }
   }
+  ofd.Dispose();
   }
 
   internal static void Save()
@@ -283,6 +284,7 @@ namespace BSokoban
    sfd.FileName = _levels.FileName;
   }
   if (sfd.ShowDialog(_mainForm) == DialogResult.OK) _levels.Save(sfd.FileName);
+  sfd.Dispose();
   }
 
   internal static void CopyLevel()
@@ -354,6 +356,7 @@ namespace BSokoban
    SetMenu();
    ResetTime();
   }
+  gtld.Dispose();
   }
 
   internal static void ErrBox(String msg)

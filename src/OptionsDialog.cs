@@ -601,6 +601,8 @@ namespace BSokoban
                 bdbPlace.Refresh();
                 Item_Changed(sender, e);
             }
+
+            colorDialog.Dispose();
         }
 
         #endregion // ComboBox events
