@@ -90,9 +90,8 @@ namespace BSokoban
             // oszlop méret lekérése: a leghosszabb sorra vonatkozó érték
             for (int i = 0; i < lines.Length; i++)
             {
-                StringBuilder sb = new(lines[i]);
-                if (_colsCount < sb.Length)
-                    _colsCount = sb.Length;
+                if (_colsCount < lines[i].Length)
+                    _colsCount = lines[i].Length;
             }
 
             _fields = new FieldType[_colsCount, _rowsCount];
@@ -205,7 +204,7 @@ namespace BSokoban
         /// <summary>
         /// Only Floor and Target can receive the player. Any other cell is left unchanged.
         /// </summary>
-        private void AddSokobalToField(int x, int y)
+        private void AddSokobanToField(int x, int y)
         {
             switch (_fields[x, y])
             {
@@ -214,7 +213,7 @@ namespace BSokoban
             }
         }
 
-        private void SubSokobalFromField(int x, int y)
+        private void SubSokobanFromField(int x, int y)
         {
             switch (_fields[x, y])
             {
@@ -269,23 +268,20 @@ namespace BSokoban
         /// <summary>
         /// Mozgatás.
         /// </summary>
-        /// <param name="xx">X irányú elmozdulás.</param>
-        /// <param name="yy">Y irányú elmozdulás.</param>
-        private bool Move(int xx, int yy)
+        /// <param name="dx">X irányú elmozdulás.</param>
+        /// <param name="dy">Y irányú elmozdulás.</param>
+        private bool Move(int dx, int dy)
         {
             int x = _sokobanPos.X;
             int y = _sokobanPos.Y;
-            int destX = xx + x;
-            int destY = yy + y;
+            int destX = dx + x;
+            int destY = dy + y;
             // Cell beyond the neighbour, where a pushed box lands. From (3,4) moving left: dest is
             // (2,4) and dest2 is (1,4).
-            int destX2 = (xx << 1) + x;
-            int destY2 = (yy << 1) + y;
+            int destX2 = dx * 2 + x;
+            int destY2 = dy * 2 + y;
 
-
-            FieldType ftMainMove = _fields[destX, destY];
-
-            switch (ftMainMove)
+            switch (_fields[destX, destY])
             {
                 case FieldType.Wall:
                     DoErrorSound();
@@ -294,8 +290,8 @@ namespace BSokoban
                 case FieldType.Floor:
                 case FieldType.Target:
                     AddStorage();
-                    SubSokobalFromField(x, y);
-                    AddSokobalToField(destX, destY);
+                    SubSokobanFromField(x, y);
+                    AddSokobanToField(destX, destY);
                     _sokobanPos = new Point(destX, destY);
                     break;
 
@@ -304,9 +300,9 @@ namespace BSokoban
                     // Refuses a push near the edge in the push direction. This covers every case
                     // where destX2/destY2 would fall outside the array, before it is indexed
                     // below.
-                    bool isCheckError = ((xx == -1 && x <= 2) || (xx == 1 && x >= _colsCount - 2) ||
-                        (yy == -1 && y <= 2) || (yy == 1 && y >= _rowsCount - 2));
-                    if (isCheckError)
+                    bool isNearEdge = ((dx == -1 && x <= 2) || (dx == 1 && x >= _colsCount - 2) ||
+                        (dy == -1 && y <= 2) || (dy == 1 && y >= _rowsCount - 2));
+                    if (isNearEdge)
                     {
                         DoErrorSound();
                         return false;
@@ -324,12 +320,12 @@ namespace BSokoban
                         case FieldType.Target:
                             AddStorage();
                             // The box must leave destX/destY before the player is added there.
-                            // AddSokobalToField only accepts Floor or Target, so with the box
+                            // AddSokobanToField only accepts Floor or Target, so with the box
                             // still present the player would not appear.
                             SubBoxFromField(destX, destY);
                             AddBoxToField(destX2, destY2);
-                            SubSokobalFromField(x, y);
-                            AddSokobalToField(destX, destY);
+                            SubSokobanFromField(x, y);
+                            AddSokobanToField(destX, destY);
                             _sokobanPos = new Point(destX, destY);
                             _displacedCount++;
                             break;
@@ -367,46 +363,46 @@ namespace BSokoban
         private string GetRunLengthEncoding(string line)
         {
             StringBuilder sb = new();
-            string args = "";
+            string run = "";
             // Starts as '\0', so the first character always opens a new run and nothing is emitted
             // for it yet.
-            char firstChar = '\0';
+            char runChar = '\0';
             foreach (char ch in line)
             {
-                if (ch != firstChar)
+                if (ch != runChar)
                 {
-                    switch (args.Length)
+                    switch (run.Length)
                     {
                         case 1:
-                            sb.Append(firstChar);
+                            sb.Append(runChar);
                             break;
 
                         case 0:
                             break;
 
                         default:
-                            sb.AppendFormat("{0}{1}", args.Length, firstChar);
+                            sb.AppendFormat("{0}{1}", run.Length, runChar);
                             break;
                     }
 
-                    firstChar = ch;
-                    args = "";
+                    runChar = ch;
+                    run = "";
                 }
-                args += ch;
+                run += ch;
             }
 
             // Flushes the last run, which the loop never emits.
-            switch (args.Length)
+            switch (run.Length)
             {
                 case 1:
-                    sb.Append(args);
+                    sb.Append(run);
                     break;
 
                 case 0:
                     break;
 
                 default:
-                    sb.AppendFormat("{0}{1}", args.Length, args[0]);
+                    sb.AppendFormat("{0}{1}", run.Length, run[0]);
                     break;
             }
 
