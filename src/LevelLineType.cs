@@ -1,6 +1,6 @@
 namespace BSokoban {
     /// <summary>
-    /// The kind of a line of level text, as Levels.GetLevelLine sorts it.
+    /// The kind of a line of level text, as Levels.GetLevelLineType sorts it.
     /// </summary>
     internal enum LevelLineType {
         Comment,

@@ -44,8 +44,8 @@ namespace BSokoban {
         /// underscore marks an email-style level line. In both, dash and underscore stand for
         /// spaces.
         /// </summary>
-        private LevelLineType GetLevelLine(string line) {
-            var isDataLine = false;
+        private LevelLineType GetLevelLineType(string line) {
+            var hasRunLengthMarks = false;
             var hasEmailMarks = false;
 
             foreach (var ch in line) {
@@ -73,13 +73,13 @@ namespace BSokoban {
                 case '7':
                 case '8':
                 case '9':
-                    isDataLine = true;
+                    hasRunLengthMarks = true;
                     break;
                 default:
                     return LevelLineType.Comment;
                 }
             }
-            if (isDataLine) {
+            if (hasRunLengthMarks) {
                 return LevelLineType.RunLengthEncoding;
             }
             if (hasEmailMarks) {
@@ -92,13 +92,13 @@ namespace BSokoban {
         /// Splits lines into levels: blank and comment lines end the level being gathered, a
         /// run-length line is one whole level by itself, and other lines add to the current level.
         /// </summary>
-        private ArrayList GetText(string[] lines) {
+        private ArrayList SplitLevels(string[] lines) {
             var levels = new ArrayList();
             var level = new List<string>();
 
             for (var i = 0; i < lines.Length; i++) {
                 var line = lines[i].TrimEnd();
-                var lineType = GetLevelLine(line);
+                var lineType = GetLevelLineType(line);
 
                 // Lines are trimmed at the end first, so a line of only spaces counts as blank and
                 // separates levels.
@@ -131,7 +131,7 @@ namespace BSokoban {
         }
 
         private void LoadText(string fileName) {
-            _levels = GetText(File.ReadAllLines(fileName));
+            _levels = SplitLevels(File.ReadAllLines(fileName));
         }
 
         private void LoadSokobanLevelCollection(string fileName) {
@@ -143,20 +143,20 @@ namespace BSokoban {
             xml.Load(fileName);
             // Only SokobanLevels/LevelCollection/Level/L is read, with names compared
             // case-insensitively; all other elements and attributes are skipped.
-            foreach (XmlNode node1 in xml.ChildNodes) {
+            foreach (XmlNode levelsNode in xml.ChildNodes) {
                 //XML-Declaration, SokobanLevels
-                if (String.Compare(node1.Name, "SokobanLevels", true) == 0) {
-                    foreach (XmlNode node2 in node1.ChildNodes) {
+                if (String.Compare(levelsNode.Name, "SokobanLevels", true) == 0) {
+                    foreach (XmlNode collectionNode in levelsNode.ChildNodes) {
                         //Title, LevelCollection
-                        if (String.Compare(node2.Name, "LevelCollection", true) == 0) {
-                            foreach (XmlNode node3 in node2.ChildNodes) {
+                        if (String.Compare(collectionNode.Name, "LevelCollection", true) == 0) {
+                            foreach (XmlNode levelNode in collectionNode.ChildNodes) {
                                 //Level
-                                if (String.Compare(node3.Name, "Level", true) == 0) {
+                                if (String.Compare(levelNode.Name, "Level", true) == 0) {
                                     var level = new List<string>();
-                                    foreach (XmlNode node4 in node3.ChildNodes) {
+                                    foreach (XmlNode lineNode in levelNode.ChildNodes) {
                                         //L
-                                        if (String.Compare(node4.Name, "L", true) == 0) {
-                                            level.Add(node4.InnerText);
+                                        if (String.Compare(lineNode.Name, "L", true) == 0) {
+                                            level.Add(lineNode.InnerText);
                                         }
                                     }
                                     // A Level element with no L children still adds an empty
@@ -203,44 +203,44 @@ namespace BSokoban {
             using (var sw = new StreamWriter(fileName)) {
                 for (var n = 0; n < MaxLevelCount; n++) {
                     var level = GetLevel(n);
-                    var sb2 = new List<string>();
+                    var rows = new List<string>();
                     for (var i = 0; i < level.Length; i++) {
                         var sb = new StringBuilder();
 
-                        var count = "";
+                        var run = "";
                         // The NUL start value cannot match a real level character, so the first
                         // character always begins a new run.
                         var lastChar = '\0';
                         foreach (var ch in level[i]) {
                             if (ch != lastChar) {
-                                switch (count.Length) {
+                                switch (run.Length) {
                                 case 0:
                                     break;
                                 case 1:
                                     sb.Append(lastChar);
                                     break;
                                 default:
-                                    sb.AppendFormat("{0}{1}", count.Length, lastChar);
+                                    sb.AppendFormat("{0}{1}", run.Length, lastChar);
                                     break;
                                 }
                                 lastChar = ch;
-                                count = "";
+                                run = "";
                             }
-                            count += ch;
+                            run += ch;
                         }
-                        switch (count.Length) {
+                        switch (run.Length) {
                         case 0:
                             break;
                         case 1:
-                            sb.Append(count);
+                            sb.Append(run);
                             break;
                         default:
-                            sb.AppendFormat("{0}{1}", count.Length, count[0]);
+                            sb.AppendFormat("{0}{1}", run.Length, run[0]);
                             break;
                         }
-                        sb2.Add(sb.ToString());
+                        rows.Add(sb.ToString());
                     }
-                    sw.WriteLine(String.Join("|", sb2.ToArray()));
+                    sw.WriteLine(String.Join("|", rows.ToArray()));
                 }
             }
         }
@@ -346,8 +346,7 @@ namespace BSokoban {
         internal bool Load(string fileName) {
             var levels = _levels;
             try {
-                var ext = Path.GetExtension(fileName);
-                switch (ext) {
+                switch (Path.GetExtension(fileName)) {
                 case ".slc":
                     LoadSokobanLevelCollection(fileName);
                     break;
@@ -376,13 +375,13 @@ namespace BSokoban {
         /// </summary>
         internal bool CouldPaste(string text) {
             var lines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-            var levels = GetText(lines);
+            var levels = SplitLevels(lines);
             return levels.Count != 0;
         }
 
         internal bool Paste(string text) {
             var lines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-            var levels = GetText(lines);
+            var levels = SplitLevels(lines);
             if (levels.Count != 0) {
                 // The collection is replaced only when the text holds at least one level; the file
                 // name is cleared so the pasted levels are not tied to a file.
