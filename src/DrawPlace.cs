@@ -16,9 +16,9 @@ namespace BSokoban {
                       _colorWallLight = Settings.Default.ColorWallLight,
                       _colorWallDark = Settings.Default.ColorWallDark;
 
-        private Color _colorEmpty = Settings.Default.ColorFloor,
-                      _colorEmptyLight = Settings.Default.ColorFloorLight,
-                      _colorEmptyDark = Settings.Default.ColorFloorDark;
+        private Color _colorFloor = Settings.Default.ColorFloor,
+                      _colorFloorLight = Settings.Default.ColorFloorLight,
+                      _colorFloorDark = Settings.Default.ColorFloorDark;
 
         private Color _colorTarget = Settings.Default.ColorTarget,
                       _colorTargetLight = Settings.Default.ColorTargetLight,
@@ -37,10 +37,10 @@ namespace BSokoban {
         /// Each square gets a flat fill plus a light top-left edge and a dark bottom-right edge, so
         /// it looks raised; the "-1f" keeps the edge lines inside the square's own pixels.
         /// </summary>
-        private void DrawEmpty(Graphics g, RectangleF rc) {
-            using (var brush = new SolidBrush(_colorEmpty)) g.FillRectangle(brush, rc);
-            using (var pen = new Pen(_colorEmptyLight)) g.DrawLines(pen, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
-            using (var pen = new Pen(_colorEmptyDark)) g.DrawLines(pen, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
+        private void DrawFloor(Graphics g, RectangleF rc) {
+            using (var brush = new SolidBrush(_colorFloor)) g.FillRectangle(brush, rc);
+            using (var pen = new Pen(_colorFloorLight)) g.DrawLines(pen, new PointF[] { new PointF(rc.X, rc.Bottom - 1f), new PointF(rc.X, rc.Y), new PointF(rc.Right - 1f, rc.Y) });
+            using (var pen = new Pen(_colorFloorDark)) g.DrawLines(pen, new PointF[] { new PointF(rc.Right - 1f, rc.Y), new PointF(rc.Right - 1f, rc.Bottom - 1f), new PointF(rc.X, rc.Bottom - 1f) });
         }
 
         private void DrawWall(Graphics g, RectangleF rc) {
@@ -67,7 +67,7 @@ namespace BSokoban {
         /// The box sits on a floor square; the floor must be drawn first so the box covers it.
         /// </summary>
         private void DrawBox(Graphics g, RectangleF rc) {
-            DrawEmpty(g, rc);
+            DrawFloor(g, rc);
 
             var width = rc.Width / 5f;
             var height = rc.Height / 5f;
@@ -104,7 +104,7 @@ namespace BSokoban {
         /// The worker is drawn over plain floor; DrawSokobanOnTarget does the same over a target.
         /// </summary>
         private void DrawSokoban(Graphics g, RectangleF rc) {
-            DrawEmpty(g, rc);
+            DrawFloor(g, rc);
 
             DrawSokobanEx(g, rc);
         }
@@ -116,12 +116,12 @@ namespace BSokoban {
             // square that is 28 pixels at offset 6.
             var rc = new RectangleF(width * 1.5f + rect.X, height * 1.5f + rect.Y, width * 7f, height * 7f);
             using var brush = new LinearGradientBrush(rc, _colorSokobanLight, _colorSokoban, LinearGradientMode.ForwardDiagonal);
-            using var pen = new LinearGradientBrush(rc, _colorSokoban, _colorSokobanLight, LinearGradientMode.ForwardDiagonal);
+            using var outlineBrush = new LinearGradientBrush(rc, _colorSokoban, _colorSokobanLight, LinearGradientMode.ForwardDiagonal);
             using var triangleBrush = new LinearGradientBrush(rc, _colorSokobanTriangle, _colorSokobanTriangleLight, LinearGradientMode.ForwardDiagonal);
-            using var trianglePen = new LinearGradientBrush(rc, _colorSokobanTriangleLight, _colorSokobanTriangle, LinearGradientMode.ForwardDiagonal);
+            using var triangleOutlineBrush = new LinearGradientBrush(rc, _colorSokobanTriangleLight, _colorSokobanTriangle, LinearGradientMode.ForwardDiagonal);
 
             g.FillEllipse(brush, rc);
-            using (var outline = new Pen(pen)) g.DrawEllipse(outline, rc);
+            using (var outline = new Pen(outlineBrush)) g.DrawEllipse(outline, rc);
 
             var x = rc.X + rc.Width / 2f;
             var y = rc.Y + rc.Height / 2f;
@@ -155,7 +155,7 @@ namespace BSokoban {
                 break;
             }
             g.FillPolygon(triangleBrush, points);
-            using (var outline = new Pen(trianglePen)) g.DrawPolygon(outline, points);
+            using (var outline = new Pen(triangleOutlineBrush)) g.DrawPolygon(outline, points);
         }
 
         private void DrawSokobanOnTarget(Graphics g, RectangleF rc) {
@@ -199,7 +199,7 @@ namespace BSokoban {
                     if (level[col, row] != FieldType.Empty) {
                         var rc = new RectangleF(col * cw + xoffset, row * ch + yoffset, cw, ch);
                         switch (level[col, row]) {
-                        case FieldType.Floor: DrawEmpty(g, rc); break;
+                        case FieldType.Floor: DrawFloor(g, rc); break;
                         case FieldType.Wall: DrawWall(g, rc); break;
                         case FieldType.Target: DrawTarget(g, rc); break;
                         case FieldType.Box: DrawBox(g, rc); break;
@@ -223,9 +223,9 @@ namespace BSokoban {
             _colorWallLight = Settings.Default.ColorWallLight;
             _colorWallDark = Settings.Default.ColorWallDark;
 
-            _colorEmpty = Settings.Default.ColorFloor;
-            _colorEmptyLight = Settings.Default.ColorFloorLight;
-            _colorEmptyDark = Settings.Default.ColorFloorDark;
+            _colorFloor = Settings.Default.ColorFloor;
+            _colorFloorLight = Settings.Default.ColorFloorLight;
+            _colorFloorDark = Settings.Default.ColorFloorDark;
 
             _colorTarget = Settings.Default.ColorTarget;
             _colorTargetLight = Settings.Default.ColorTargetLight;
@@ -249,7 +249,7 @@ namespace BSokoban {
         internal void SetColor(
                                  Color colorBackground,
                                  Color colorWall, Color colorWallLight, Color colorWallDark,
-                                 Color colorEmpty, Color colorEmptyLight, Color colorEmptyDark,
+                                 Color colorFloor, Color colorFloorLight, Color colorFloorDark,
                                  Color colorTarget, Color colorTargetLight, Color colorTargetDark, 
                                  Color colorBox, Color colorBoxLight, Color colorBoxDark,
                                  Color colorSokoban, Color colorSokobanLight, Color colorSokobanTriangle, Color colorSokobanTriangleLight
@@ -260,9 +260,9 @@ namespace BSokoban {
             _colorWallLight = colorWallLight;
             _colorWallDark = colorWallDark;
 
-            _colorEmpty = colorEmpty;
-            _colorEmptyLight = colorEmptyLight;
-            _colorEmptyDark = colorEmptyDark;
+            _colorFloor = colorFloor;
+            _colorFloorLight = colorFloorLight;
+            _colorFloorDark = colorFloorDark;
 
             _colorTarget = colorTarget;
             _colorTargetLight = colorTargetLight;
