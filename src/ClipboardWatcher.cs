@@ -76,7 +76,7 @@ namespace BSokoban
                 // next cycle reads it again.
                 return;
             }
-            if (text == null || string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(text))
             {
                 // ha formátum és az új szöveg NULL vagy üres, akkor sincs formátum
                 if (_containsFormat)

@@ -23,7 +23,7 @@ namespace BSokoban
   internal static DrawPlace DrawPlace  { get { return _drawPlace; } }
   internal static SokobanOrientation SokobanOrientation { get { return _sokobanOrientation; } }
 
-  private static DateTime _timer = DateTime.Now;
+  private static DateTime _startTime = DateTime.Now;
 
   //------------------- local -------------------
   private static void FinishTimer_Tick(object sender, EventArgs e)
@@ -106,11 +106,10 @@ namespace BSokoban
   {
   // The watcher raises this off the UI thread, so the menu update is marshalled through Invoke;
   // the delegate is built once and reused.
-  if (DelSetMenu == null) DelSetMenu = new MethodInvoker(_SetMenu);
+  if (DelSetMenu == null) DelSetMenu = new MethodInvoker(SetMenu);
   _mainForm.Invoke(DelSetMenu);
   }
 
-  private static void _SetMenu() {  SetMenu();  }
   private static void SetMenu()
   {
   bool undo              = _level.CanUndo;
@@ -184,8 +183,7 @@ namespace BSokoban
 
   internal static void PaintLevel(PaintEventArgs e)
   {
-  DrawPlace dp = _drawPlace;
-  dp.Paint(_level, e.Graphics, _mainForm.bdbPlace.ClientRectangle, Settings.Default.AdjustToSquare);
+  _drawPlace.Paint(_level, e.Graphics, _mainForm.bdbPlace.ClientRectangle, Settings.Default.AdjustToSquare);
   }
 
   internal static void PreviewKeyDown(PreviewKeyDownEventArgs e)
@@ -368,14 +366,14 @@ namespace BSokoban
   {
   // Elapsed time as a clock value, e.g. start 10:00:00 and now 10:01:05 gives 00:01:05; wraps back
   // to 00:00:00 after 24 hours.
-  _mainForm.tslTimeValue.Text = DateTime.Now.AddTicks(-_timer.Ticks).ToString("HH:mm:ss");
+  _mainForm.tslTimeValue.Text = DateTime.Now.AddTicks(-_startTime.Ticks).ToString("HH:mm:ss");
   }
 
   internal static void ResetTime()
   {
   _mainForm.timTime.Start();
   // Timer starts before the start time is taken; TimeTick then shows 00:00:00 at once.
-  _timer = DateTime.Now;
+  _startTime = DateTime.Now;
   TimeTick();
   }
 
