@@ -373,7 +373,6 @@ namespace BSokoban
             #endregion
 
             #region Initialize ComboBoxes
-            Array fieldColors = Enum.GetNames(typeof(FieldColors));
             // Replaces each caption string with a PlaceColor that keeps the same text. The item
             // index gives the FieldColors value.
             for (int i = 0; i < cmbColors.Items.Count; i++)
@@ -439,9 +438,7 @@ namespace BSokoban
             {
                 e.Graphics.FillRectangle(brush, new Rectangle(e.Bounds.X, e.Bounds.Y, 16, e.Bounds.Height));
             }
-            StringFormat sf = new StringFormat();
-
-            try
+            using (StringFormat sf = new StringFormat())
             {
                 sf.LineAlignment = StringAlignment.Center;
 
@@ -449,13 +446,6 @@ namespace BSokoban
                 using (SolidBrush brush = new SolidBrush(e.ForeColor))
                 {
                     e.Graphics.DrawString(placeColor.Text, e.Font, brush, bounds, sf);
-                }
-            }
-            finally
-            {
-                if (sf != null)
-                {
-                    sf.Dispose();
                 }
             }
         }
@@ -516,9 +506,7 @@ namespace BSokoban
                 text = ((Color)o).Name;
             }
 
-            StringFormat sf = new StringFormat();
-
-            try
+            using (StringFormat sf = new StringFormat())
             {
                 sf.LineAlignment = StringAlignment.Center;
 
@@ -526,13 +514,6 @@ namespace BSokoban
                 using (SolidBrush brush = new SolidBrush(e.ForeColor))
                 {
                     e.Graphics.DrawString(text, e.Font, brush, bounds, sf);
-                }
-            }
-            finally
-            {
-                if (sf != null)
-                {
-                    sf.Dispose();
                 }
             }
         }
