@@ -12,12 +12,12 @@ namespace BSokoban
     /// </summary>
     internal class Level
     {
-        /// <summary>
-        /// Grid is indexed [column, row], so _fields.GetLength(0) is _colsCount.
-        /// </summary>
         private int _number;
         private int _rowsCount;
         private int _colsCount;
+        /// <summary>
+        /// Grid is indexed [column, row], so _fields.GetLength(0) is _colsCount.
+        /// </summary>
         private FieldType[,] _fields;
 
         /// <summary>
