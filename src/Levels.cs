@@ -102,18 +102,16 @@ namespace BSokoban {
 
                 // Lines are trimmed at the end first, so a line of only spaces counts as blank and
                 // separates levels.
-                if (line.Length == 0 || lineType == LevelLineType.Comment) {
+                if (line.Length == 0 || lineType == LevelLineType.Comment || lineType == LevelLineType.RunLengthEncoding) {
                     if (level.Count != 0) {
                         levels.Add(level.ToArray());
                         level.Clear();
                     }
-                } else if (lineType == LevelLineType.RunLengthEncoding) {
-                    // The level being gathered comes first, so the levels keep their order.
-                    if (level.Count != 0) {
-                        levels.Add(level.ToArray());
-                        level.Clear();
+                    // A run-length line is one whole level, added after the level that was being
+                    // gathered, so the levels keep their order.
+                    if (lineType == LevelLineType.RunLengthEncoding) {
+                        levels.Add(ExpandLevel(line.Replace('-', ' ').Replace('_', ' ')));
                     }
-                    levels.Add(ExpandLevel(line.Replace('-', ' ').Replace('_', ' ')));
                 } else {
                     //replace email characters
                     if (lineType == LevelLineType.Email) {
